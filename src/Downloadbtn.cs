@@ -71,12 +71,11 @@ public class Downloadbtn : MonoBehaviour
             showToastOnUiThread("You Already use This App");
         }
     }
-    IEnumerator waitAPPlink(string URl)
+    IEnumerator waitAPPlink(string url)
     {
 
         // WaitForSeconds uses scaled time, so a time scale of 0 holds the link back.
         yield return new WaitForSeconds(3);
-        string url = URl;
         Application.OpenURL(url);
     }
 
